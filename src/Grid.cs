@@ -84,7 +84,7 @@ public class Grid : MonoBehaviour
     }
     void SetAplah(int value)
     {
-        Color cl = myImg.color;
+        Color cl = Color.white;
         cl.a = value;
         myImg.color = cl;
     }

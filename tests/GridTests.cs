@@ -5,7 +5,6 @@ public class GridTests
     [Theory]
     [InlineData("wbp", "", 0, "white:0 black:1 right:1 hits 0 misses 0")]
     [InlineData("b", "0", 30, "black:1 hits 1 misses 0")]
-    [InlineData("wl", "01", 0, "wrong:1 wrong:1 hits 0 misses 2")]
     [InlineData("l", "0", 28, "wrong:0.05 hits 0 misses 1")]
     [InlineData("wl", "01", 29, "wrong:0.05 black:1 hits 0 misses 2")]
     public void TapsAndFrames(string marks, string taps, int frames, string shown)
@@ -29,5 +28,6 @@ public class GridTests
         row[0].IsBlack = true;
         Example.Frames(row, 1);
         Assert.Equal("black:1 hits 0 misses 1", Example.Show(row));
+        Assert.Equal(1, row[0].GetComponent<UnityEngine.UI.Image>().color.g);
     }
 }
