@@ -25,12 +25,12 @@ public class Grid : MonoBehaviour
                 {
                     myImg.sprite = rightSprite;
                 }
-                SetAplah(1);
+                SetAlpha(1);
             }
             else
             {
                 myImg.sprite = whiteSprite;
-                SetAplah(0);
+                SetAlpha(0);
             }
         }
     }
@@ -82,7 +82,7 @@ public class Grid : MonoBehaviour
             WrongClick();
         }
     }
-    void SetAplah(int value)
+    void SetAlpha(int value)
     {
         Color cl = Color.white;
         cl.a = value;
@@ -90,7 +90,7 @@ public class Grid : MonoBehaviour
     }
     void WrongClick()
     {
-        SetAplah(1);
+        SetAlpha(1);
         myImg.color = Color.red;
         myImg.sprite = wrongSprite;
         beClicked = true;
@@ -115,7 +115,7 @@ public class Grid : MonoBehaviour
             if(isBlack)
             {
                 myImg.sprite = pass?rightSprite:blackSprite;
-                SetAplah(1);
+                SetAlpha(1);
             }
         }
     }
